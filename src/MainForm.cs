@@ -1,0 +1,298 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using System.Net.Sockets;
+using System.Net;
+
+namespace CS_iSMS_Receive_Multiple_API_Polling_Mode 
+{
+    public partial class MainForm : Form
+    {
+        iSMShttp doHTTP = new iSMShttp();
+        iSMStcp  doTCP  = new iSMStcp();
+
+        iSMSParser doParser = new iSMSParser();
+        iSMSparseXML doParseXML = new iSMSparseXML();
+
+        string smsQueryCount = "";
+        string smsRecvMsg = "";
+
+        bool isHTTP = true;
+        string tcpIPAddress = "";
+        /// <summary>
+        /// Replaced from the Port box on every request. This initial value never reaches a request,
+        /// because the box is required.
+        /// </summary>
+        int tcpPort = 2040;
+
+        public MainForm()
+        {
+            InitializeComponent();
+            Protocol_comboBox.Items.Add("HTTP");
+            Protocol_comboBox.Items.Add("TCP");
+            Protocol_comboBox.SelectedIndex = 0;
+
+            Port_textBox.Text = "80";
+            User_textBox.Text = "admin";
+            Passwd_textBox.Text = "admin";
+            IPAddress_textBox.Text = "192.168.1.2";
+
+        }
+
+        private void GetCount_button_Click(object sender, System.EventArgs e)
+        {
+            this.Count_textBox.Text = GetMessageCount().ToString();
+        }
+
+
+        private void GetNextMessage_button_Click_1(object sender, System.EventArgs e)
+        {
+            iSMSmessage smsmessage = new iSMSmessage();
+            string returnString;
+            int messageCount;
+
+            if (CreateiSMSMessages() == -1)
+                return;
+
+            //Excute HTTP Recv Message Port
+            iSMSlog_richTextBox.Text = "Recv message sent to iSMS:\n" + smsRecvMsg + "\n";
+
+            returnString = "";
+            if (isHTTP == true)
+                returnString = doHTTP.SendHTTPMessage(smsRecvMsg);
+            else
+                returnString = doTCP.SendTCPMessage(tcpIPAddress, tcpPort, smsRecvMsg);
+
+            iSMSlog_richTextBox.AppendText("\niSMS response to Recv Message:\n" + returnString);
+
+            messageCount = doParseXML.GetMessageCount(returnString);
+            // The grid is cleared before the count check, so a reply with no messages or an
+            // unparseable one leaves the grid empty.
+            Messages_dataGridView.Rows.Clear();
+            if (messageCount < 1)
+                return;
+            
+            this.Count_textBox.Text = messageCount.ToString();
+
+            // All rows are added first, so the loop below can index Rows[i] directly. Messages are
+            // fetched from the reply with a 1-based position, hence i + 1.
+            Messages_dataGridView.Rows.Add(messageCount);
+            for (int i = 0; i < messageCount; i++)
+            {
+                smsmessage = doParseXML.GetMessage(returnString, i + 1);
+
+                Messages_dataGridView.Rows[i].Cells[0].Value = smsmessage.MessageIndex;
+                
+                //Remove '+' char from Sender number
+                if (smsmessage.SenderNumber.StartsWith("+") == true)
+                    Messages_dataGridView.Rows[i].Cells[1].Value = smsmessage.SenderNumber.TrimStart("+".ToCharArray());
+                else
+                    Messages_dataGridView.Rows[i].Cells[1].Value = smsmessage.SenderNumber;
+
+                Messages_dataGridView.Rows[i].Cells[2].Value = smsmessage.Date; 
+                Messages_dataGridView.Rows[i].Cells[3].Value = smsmessage.Time;  
+                Messages_dataGridView.Rows[i].Cells[4].Value = smsmessage.EncodingFlag;
+                Messages_dataGridView.Rows[i].Cells[5].Value = smsmessage.Message;  
+
+            }
+            return;
+        }
+
+        private int GetMessageCount()
+        {
+            string returnString;
+
+            int messageCount;
+
+            if (CreateiSMSMessages() == -1)
+                return 0;
+
+            //Excute Query Count Port
+            iSMSlog_richTextBox.Text = "Query Count message sent to iSMS:\n" + smsQueryCount + "\n";
+
+            returnString = "";
+            if (isHTTP == true)
+                returnString = doHTTP.SendHTTPMessage(smsQueryCount);
+            else
+                returnString = doTCP.SendTCPMessage(tcpIPAddress, tcpPort, smsQueryCount);
+
+            iSMSlog_richTextBox.AppendText("\niSMS response to Query Count:\n" + returnString);
+
+            // A negative parse result signals a device error. It is logged and reported as a count
+            // of 0, so 0 can mean either no matches or a failure.
+            messageCount = doParser.ParseCount(returnString);
+            if (messageCount < 0)
+            {
+                iSMSlog_richTextBox.AppendText("\nQuert count reveiced error:\n" + doParser.GetErrorDesc(returnString));
+                return 0;
+            }
+
+            return messageCount;
+        }
+
+        /// <summary>
+        /// Reads the protocol choice and connection fields, then rebuilds both request strings
+        /// together. Returns -1 after showing a message box if a required field is empty, and 1
+        /// otherwise.
+        /// </summary>
+        private int CreateiSMSMessages()
+        {
+            string ipaddress_port;
+            string ipaddress;
+            string port;
+            string user;
+            string passwd;
+            string message_filter;
+
+            if ((string)Protocol_comboBox.SelectedItem == "HTTP")
+                isHTTP = true;
+            else
+                isHTTP = false;
+
+            // check for invalid iSMS paramerts
+            ipaddress = "";
+            // Fewer than 4 characters is treated as missing. No other format check is done on the
+            // address.
+            if (IPAddress_textBox.Text.Length < 4)
+                ipaddress += "IP Address, ";
+            if (Port_textBox.Text.Length < 1)
+                ipaddress += "Port number, ";
+            if (User_textBox.Text.Length < 1)
+                ipaddress += "Username, ";
+            if (Passwd_textBox.Text.Length < 1)
+                ipaddress += "Password, ";
+
+            // Any missing field appends a label ending in ", ", so a non-empty string means at
+            // least one check failed. Example: with no port and no password, it reads "Please
+            // enter Port number, Password, and try again."
+            if (ipaddress.Length > 1)
+            {
+                ipaddress = "Please enter " + ipaddress + "and try again.";
+                MessageBox.Show(ipaddress);
+                return -1;
+            }
+
+            tcpIPAddress = IPAddress_textBox.Text;
+
+            port = Port_textBox.Text;
+            // Convert.ToInt32 throws FormatException or OverflowException on a non-numeric or
+            // too-large port, and nothing here catches it. The check above only rejects an empty
+            // box.
+            tcpPort = Convert.ToInt32(port = Port_textBox.Text, 10);
+            port = ":" + port;
+            user = "user=" + User_textBox.Text;
+            passwd = "&passwd=" + Passwd_textBox.Text;
+
+            message_filter = CreateMessageFilterString();
+            if (isHTTP == true)
+            {
+                // Filter values are appended as typed, without URL encoding, so a space or '&' in
+                // the text filter changes the query the device receives.
+                smsQueryCount = "http://" + tcpIPAddress + port + "/querycount?" + user + passwd + message_filter;
+                smsRecvMsg    = "http://" + tcpIPAddress + port + "/recvmsg?"    + user + passwd + message_filter;
+            }
+            else
+            {
+                // In TCP mode only the path and query are sent, ended by CRLF. The host and port
+                // come from the socket connection instead of the string.
+                smsQueryCount = "/querycount?" + user + passwd + message_filter + "\r\n";
+                smsRecvMsg    = "/recvmsg?"    + user + passwd + message_filter + "\r\n";
+            }
+
+            return 1;
+        }
+
+        /* Create Message Filter */
+        private string CreateMessageFilterString() 
+        {
+            string returnString = "";
+
+            // The device filter expects a leading '+'. One is added when absent, so "123" and
+            // "+123" send the same "&from=+123".
+            if (this.From_textBox.Text.Length > 0)
+            {
+                // Do not add '+', if using it
+                if (this.From_textBox.Text.StartsWith("+"))
+                    returnString += "&from=" + this.From_textBox.Text;
+                else
+                    returnString += "&from=+" + this.From_textBox.Text;
+            }
+
+            if (this.DateFrom_textBox.Text.Length > 0)
+                returnString += "&fdate=" + this.DateFrom_textBox.Text;
+
+            if (this.DateTo_textBox.Text.Length > 0)
+                returnString += "&tdate=" + this.DateTo_textBox.Text;
+
+            if (this.TimeFrom_textBox.Text.Length > 0)
+                returnString += "&ftime=" + this.TimeFrom_textBox.Text;
+
+            if (this.TimeTo_textBox.Text.Length > 0)
+                returnString += "&ttime=" + this.TimeTo_textBox.Text;
+
+            if (this.Text_richTextBox.Text.Length > 0)
+                returnString += "&text=" + this.Text_richTextBox.Text;
+
+            return returnString;
+        }
+    }
+
+    /// <summary>
+    /// Sends one request over a fresh TCP connection and returns the ASCII-decoded reply. The
+    /// connection is closed after the first read.
+    /// </summary>
+    internal class iSMStcp
+    {
+        public string SendTCPMessage(string IPAddress, int Port, string message)
+        {
+            try
+            {
+                /* Create a TcpClient.
+                   Note, for this client to work you need to have a TcpServer 
+                   connected to the same address as specified by the hostname, 
+                   hostname and port.*/
+                TcpClient client = new TcpClient(IPAddress, Port);
+
+                // Translate the passed message into ASCII and store it as a Byte array.
+                Byte[] data = System.Text.Encoding.ASCII.GetBytes(message);
+
+                // Get a client stream for reading and writing.
+                NetworkStream stream = client.GetStream();
+
+                // Send the message to the connected TcpServer.
+                stream.Write(data, 0, data.Length);
+
+                // Receive the TcpServer.response.
+                data = new Byte[8192];
+
+                // Buffer to store the response string
+                String responseString = String.Empty;
+
+                // Read the first batch of the TcpServer response bytes.
+                Int32 bytes = stream.Read(data, 0, data.Length);
+                // Only a single Read is made, so a reply longer than 8192 bytes, or one split
+                // across TCP segments, is cut at whatever arrived first; the caller receives only
+                // that part.
+                responseString = System.Text.Encoding.ASCII.GetString(data, 0, bytes);
+                
+                // Close everything.
+                client.Close();
+
+                // response TCP 
+               return responseString;
+            }
+            catch (ArgumentNullException e)
+            {
+                // Connection and argument failures come back as the exception text instead of
+                // throwing. The caller logs it and passes it to the parser like any reply.
+                return e.ToString();
+            }
+            catch (SocketException e)
+            {
+                return e.ToString();
+            }
+        }
+    }
+}
