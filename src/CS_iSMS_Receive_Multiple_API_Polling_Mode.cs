@@ -302,4 +302,67 @@ using System.Net;
 				}            
 			}        
 		}//class iSMShttp
+
+		/// <summary>
+		/// One message of the iSMS inbox, as iSMSparseXML fills it in. An unfilled message keeps
+		/// index 0 and empty strings.
+		/// </summary>
+		class iSMSmessage
+		{
+			public int MessageIndex;
+			public String SenderNumber;
+			public String Date;
+			public String Time;
+			public String EncodingFlag;
+			public String Message;
+
+			public iSMSmessage()
+			{
+				MessageIndex = 0;
+				SenderNumber = "";
+				Date = "";
+				Time = "";
+				EncodingFlag = "";
+				Message = "";
+			}
+		}//class iSMSmessage
+
+		/// <summary>
+		/// Reads the iSMS reply to a Query Count: 'Count: N', or 'Err: NNN' when the iSMS refuses it.
+		/// </summary>
+		class iSMSParser
+		{
+			//This function returns the message count in 'iSMSresponse', or -1 when it holds no count
+			public int ParseCount(String iSMSresponse)
+			{
+				String Response = iSMSresponse.Trim();
+				int Count;
+				if (Response.StartsWith("Count:") && Int32.TryParse(Response.Substring(6).Trim(), out Count))
+					return Count;
+				return -1;
+			}//int ParseCount(String iSMSresponse)
+
+			//This function returns the error code in an 'Err: NNN' response with its meaning from the iSMS receive API error table
+			public String GetErrorDesc(String iSMSresponse)
+			{
+				String Response = iSMSresponse.Trim();
+				if (!Response.StartsWith("Err:"))
+					return "Unknown error";
+
+				String ErrorCode = Response.Substring(4).Trim();
+				switch (ErrorCode)
+				{
+					case "601": return ErrorCode + " Authentication Failed";
+					case "602": return ErrorCode + " Parse Error";
+					case "604": return ErrorCode + " Text filter longer than 280 characters";
+					case "605": return ErrorCode + " Recipient Overflow";
+					case "608": return ErrorCode + " Server Busy";
+					case "616": return ErrorCode + " Invalid Time/Date Input";
+					case "617": return ErrorCode + " Invalid Count Input";
+					case "618": return ErrorCode + " Service Not Available";
+					case "619": return ErrorCode + " Invalid Addressee";
+					default: return "Unknown error";
+				}
+			}//String GetErrorDesc(String iSMSresponse)
+		}//class iSMSParser
 	}//namespace CS_iSMS_Receive_Multiple_API_Polling_Mode
