@@ -292,6 +292,8 @@ using System.Net;
                     
 					} while (nDataReturned > 0);
 					
+					//Close the Response, so that its connection is free for the next SMS Request
+					hWebHandle.Close();
 					return sMessage.ToString();
 				}
 				catch (System.Exception ex)
