@@ -13,10 +13,9 @@ namespace Tests
     // One class, so that the forms don't run in parallel.
     public class FormTests
     {
-        static readonly string InboxFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "inbox.txt");
         static readonly int HttpPort = FreePort();
         static readonly int TcpPort = FreePort();
-        static readonly iSMS.Device Device = new iSMS.Device(InboxFile, HttpPort, TcpPort);
+        static readonly iSMS.Device Device = new iSMS.Device(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "inbox.txt"), HttpPort, TcpPort);
 
         static int FreePort()
         {
@@ -52,8 +51,7 @@ namespace Tests
         static void AssertGridShows(MainForm form, Func<string[], bool> passes)
         {
             Find<Button>(form, "GetNextMessage_button").PerformClick();
-            string[][] expected = File.ReadAllLines(InboxFile).Where(line => line.Length > 0)
-                .Select(line => line.Split('\t')).Where(passes).ToArray();
+            string[][] expected = Device.Inbox.Where(passes).ToArray();
             DataGridView grid = Find<DataGridView>(form, "Messages_dataGridView");
             Assert.Equal(expected.Length, grid.Rows.Count);
             for (int i = 0; i < expected.Length; i++)

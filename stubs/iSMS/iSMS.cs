@@ -15,11 +15,12 @@ namespace iSMS
 {
     public class Device
     {
-        string[][] inbox;
+        // The inbox's messages: sender, date, time, encoding and text
+        public readonly string[][] Inbox;
 
         public Device(string inboxFile, int httpPort, int tcpPort)
         {
-            inbox = File.ReadAllLines(inboxFile).Where(line => line.Length > 0).Select(line => line.Split('\t')).ToArray();
+            Inbox = File.ReadAllLines(inboxFile).Where(line => line.Length > 0).Select(line => line.Split('\t')).ToArray();
 
             HttpListener http = new HttpListener();
             http.Prefixes.Add("http://127.0.0.1:" + httpPort + "/");
@@ -38,7 +39,7 @@ namespace iSMS
             int tcpPort = args.Length > 2 ? Convert.ToInt32(args[2]) : 2040;
 
             Device device = new Device(inboxFile, httpPort, tcpPort);
-            Console.WriteLine("iSMS stand-in: HTTP on 127.0.0.1:" + httpPort + ", TCP on 127.0.0.1:" + tcpPort + ", " + device.inbox.Length + " messages from " + inboxFile);
+            Console.WriteLine("iSMS stand-in: HTTP on 127.0.0.1:" + httpPort + ", TCP on 127.0.0.1:" + tcpPort + ", " + device.Inbox.Length + " messages from " + inboxFile);
             Thread.Sleep(Timeout.Infinite);
         }
 
@@ -80,7 +81,7 @@ namespace iSMS
             if (query["user"].FirstOrDefault() != "admin" || query["passwd"].FirstOrDefault() != "admin")
                 return "Err: 601";
 
-            string[][] messages = inbox.Where(message => Passes(message, query)).ToArray();
+            string[][] messages = Inbox.Where(message => Passes(message, query)).ToArray();
             if (parts[0] == "/querycount")
                 return "Count: " + messages.Length;
             if (parts[0] != "/recvmsg")
