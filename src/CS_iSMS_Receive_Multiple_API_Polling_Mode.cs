@@ -69,10 +69,8 @@ using System.Net;
 					//Now find the Message Content in that Node
 					if (MsgNodeNum == node)
 					{                                   
-						// This is the node's position plus one, not the Message_Index value read
-						// from the XML. Callers of GetHTTPMessage and GetTCPMessage can therefore
-						// get different numbers for the same message.
-						iSMSmsg.MessageIndex = node + 1;
+						// The Message_Index value that matched, as GetTCPMessage gives it.
+						iSMSmsg.MessageIndex = MsgNum;
 						for (int i = 0; i < nodechildren.Count; i++)
 						{
 							if (nodechildren[i].Name == "SenderNumber")                        
@@ -108,7 +106,8 @@ using System.Net;
 				iSMSmessage iSMSmsg = new iSMSmessage();        
 			
 				//Find the Starting of the message in the TCP response. Format is 'Msg_Index_XX'                  
-				String msgstring = "Msg_index_" + MsgNum;
+				// The '\r' that ends the line keeps "Msg_index_1" from matching "Msg_index_10".
+				String msgstring = "Msg_index_" + MsgNum + "\r";
 				if (iSMSresponse.Contains(msgstring))
 				{
 					iSMSmsg.MessageIndex = MsgNum;

@@ -134,8 +134,8 @@ namespace CS_iSMS_Receive_Multiple_API_Polling_Mode
 
         /// <summary>
         /// Reads the protocol choice and connection fields, then rebuilds both request strings
-        /// together. Returns -1 after showing a message box if a required field is empty, and 1
-        /// otherwise.
+        /// together. Returns -1 after showing a message box if a required field is empty or the port
+        /// is not a number from 0 to 65535, and 1 otherwise.
         /// </summary>
         private int CreateiSMSMessages()
         {
@@ -157,7 +157,8 @@ namespace CS_iSMS_Receive_Multiple_API_Polling_Mode
             // address.
             if (IPAddress_textBox.Text.Length < 4)
                 ipaddress += "IP Address, ";
-            if (Port_textBox.Text.Length < 1)
+            // The port must be digits only, from 0 to 65535
+            if (!ushort.TryParse(Port_textBox.Text, System.Globalization.NumberStyles.None, null, out _))
                 ipaddress += "Port number, ";
             if (User_textBox.Text.Length < 1)
                 ipaddress += "Username, ";
@@ -177,9 +178,7 @@ namespace CS_iSMS_Receive_Multiple_API_Polling_Mode
             tcpIPAddress = IPAddress_textBox.Text;
 
             port = Port_textBox.Text;
-            // Convert.ToInt32 throws FormatException or OverflowException on a non-numeric or
-            // too-large port, and nothing here catches it. The check above only rejects an empty
-            // box.
+            // The check above has let only a port of 0 to 65535 through, so this cannot throw.
             tcpPort = Convert.ToInt32(port = Port_textBox.Text, 10);
             port = ":" + port;
             user = "user=" + User_textBox.Text;
@@ -188,8 +187,7 @@ namespace CS_iSMS_Receive_Multiple_API_Polling_Mode
             message_filter = CreateMessageFilterString();
             if (isHTTP == true)
             {
-                // Filter values are appended as typed, without URL encoding, so a space or '&' in
-                // the text filter changes the query the device receives.
+                // The text filter is URL-encoded; the other filter values are appended as typed.
                 smsQueryCount = "http://" + tcpIPAddress + port + "/querycount?" + user + passwd + message_filter;
                 smsRecvMsg    = "http://" + tcpIPAddress + port + "/recvmsg?"    + user + passwd + message_filter;
             }
@@ -233,15 +231,15 @@ namespace CS_iSMS_Receive_Multiple_API_Polling_Mode
                 returnString += "&ttime=" + this.TimeTo_textBox.Text;
 
             if (this.Text_richTextBox.Text.Length > 0)
-                returnString += "&text=" + this.Text_richTextBox.Text;
+                returnString += "&text=" + Uri.EscapeDataString(this.Text_richTextBox.Text);
 
             return returnString;
         }
     }
 
     /// <summary>
-    /// Sends one request over a fresh TCP connection and returns the ASCII-decoded reply. The
-    /// connection is closed after the first read.
+    /// Sends one request over a fresh TCP connection and returns the ASCII-decoded reply, read
+    /// until the device closes the connection.
     /// </summary>
     internal class iSMStcp
     {
@@ -270,12 +268,14 @@ namespace CS_iSMS_Receive_Multiple_API_Polling_Mode
                 // Buffer to store the response string
                 String responseString = String.Empty;
 
-                // Read the first batch of the TcpServer response bytes.
+                // Read the first batch of the TcpServer response bytes, then the next ones until
+                // the device closes the connection.
                 Int32 bytes = stream.Read(data, 0, data.Length);
-                // Only a single Read is made, so a reply longer than 8192 bytes, or one split
-                // across TCP segments, is cut at whatever arrived first; the caller receives only
-                // that part.
-                responseString = System.Text.Encoding.ASCII.GetString(data, 0, bytes);
+                while (bytes > 0)
+                {
+                    responseString += System.Text.Encoding.ASCII.GetString(data, 0, bytes);
+                    bytes = stream.Read(data, 0, data.Length);
+                }
                 
                 // Close everything.
                 client.Close();
@@ -285,11 +285,15 @@ namespace CS_iSMS_Receive_Multiple_API_Polling_Mode
             }
             catch (ArgumentNullException e)
             {
-                // Connection and argument failures come back as the exception text instead of
+                // Connection, argument and I/O failures come back as the exception text instead of
                 // throwing. The caller logs it and passes it to the parser like any reply.
                 return e.ToString();
             }
             catch (SocketException e)
+            {
+                return e.ToString();
+            }
+            catch (System.IO.IOException e)
             {
                 return e.ToString();
             }

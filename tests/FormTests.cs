@@ -48,10 +48,10 @@ namespace Tests
         }
 
         // The grid holds one row per inbox message passed, in order: ID, From without '+', Date, Time, Encode, Message
-        static void AssertGridShows(MainForm form, Func<string[], bool> passes)
+        static void AssertGridShows(MainForm form, Func<string[], bool> passes, iSMS.Device device = null)
         {
             Find<Button>(form, "GetNextMessage_button").PerformClick();
-            string[][] expected = Device.Inbox.Where(passes).ToArray();
+            string[][] expected = (device ?? Device).Inbox.Where(passes).ToArray();
             DataGridView grid = Find<DataGridView>(form, "Messages_dataGridView");
             Assert.Equal(expected.Length, grid.Rows.Count);
             for (int i = 0; i < expected.Length; i++)
@@ -75,7 +75,26 @@ namespace Tests
         public void GetMessageCount_OverTCP_ShowsInboxCount()
         {
             using (MainForm form = Open("TCP"))
+            {
                 Assert.Equal("4", Count(form));
+
+                // A port that is not a number asks for the port in a message box, closed here
+                Find<TextBox>(form, "Port_textBox").Text = "2040x";
+                int boxesClosed = 0;
+                Timer timer = new Timer { Interval = 200 };
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(open => open != form).ToArray())
+                    {
+                        box.Close();
+                        boxesClosed++;
+                    }
+                };
+                timer.Start();
+                Assert.Equal("0", Count(form));
+                timer.Stop();
+                Assert.Equal(1, boxesClosed);
+            }
         }
 
         [Fact]
@@ -89,7 +108,18 @@ namespace Tests
         public void GetMessages_OverTCP_FillsGrid()
         {
             using (MainForm form = Open("TCP"))
+            {
                 AssertGridShows(form, message => true);
+
+                // A reply longer than one 8192-byte read
+                string inboxFile = Path.GetTempFileName();
+                File.WriteAllLines(inboxFile, Enumerable.Range(1, 100).Select(i => "+1555" + i + "\t26/12/03\t10:00:00\t0\tMessage " + i + new string('.', 80)));
+                int tcpPort = FreePort();
+                iSMS.Device longInbox = new iSMS.Device(inboxFile, FreePort(), tcpPort);
+                File.Delete(inboxFile);
+                Find<TextBox>(form, "Port_textBox").Text = tcpPort.ToString();
+                AssertGridShows(form, message => true, longInbox);
+            }
         }
 
         [Fact]
@@ -103,6 +133,13 @@ namespace Tests
 
                 Assert.Equal("1", Count(form));
                 AssertGridShows(form, message => message[0] == "+15551230001" && message[1] == "26/12/02");
+
+                // Contains Text with an '&' and a space
+                Find<TextBox>(form, "From_textBox").Text = "";
+                Find<TextBox>(form, "DateFrom_textBox").Text = "";
+                Find<TextBox>(form, "DateTo_textBox").Text = "";
+                Find<RichTextBox>(form, "Text_richTextBox").Text = "& stuck";
+                AssertGridShows(form, message => message[4].Contains("& stuck"));
             }
         }
 

@@ -42,6 +42,11 @@ namespace Tests
             Assert.Equal("10:00:22", last.Time);
             Assert.Equal("0", last.EncodingFlag);
             Assert.Equal("Text 12", last.Message);
+
+            // From Msg_index_10 on: message 1 is absent, and Msg_index_10 is not it
+            iSMSmessage absent = parser.GetMessage(reply.ToString().Substring(reply.ToString().IndexOf("Msg_index_10")), 1);
+            Assert.Equal(0, absent.MessageIndex);
+            Assert.Equal("", absent.Message);
         }
 
         [Fact]
