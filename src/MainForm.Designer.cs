@@ -361,7 +361,7 @@ namespace CS_iSMS_Receive_Multiple_API_Polling_Mode
             this.GetNextMessage_button.TabIndex = 11;
             this.GetNextMessage_button.Text = "Get Messages";
             this.GetNextMessage_button.UseVisualStyleBackColor = true;
-            this.GetNextMessage_button.Click += new System.EventHandler(this.GetNextMessage_button_Click_1);
+            this.GetNextMessage_button.Click += new System.EventHandler(this.GetNextMessage_button_Click);
             // 
             // Messages_dataGridView
             // 

@@ -47,7 +47,7 @@ namespace CS_iSMS_Receive_Multiple_API_Polling_Mode
         }
 
 
-        private void GetNextMessage_button_Click_1(object sender, System.EventArgs e)
+        private void GetNextMessage_button_Click(object sender, System.EventArgs e)
         {
             iSMSmessage smsmessage = new iSMSmessage();
             string returnString;
