@@ -139,8 +139,7 @@ namespace CS_iSMS_Receive_Multiple_API_Polling_Mode
         /// </summary>
         private int CreateiSMSMessages()
         {
-            string ipaddress_port;
-            string ipaddress;
+            string missingFields;
             string port;
             string user;
             string passwd;
@@ -152,26 +151,26 @@ namespace CS_iSMS_Receive_Multiple_API_Polling_Mode
                 isHTTP = false;
 
             // check for invalid iSMS paramerts
-            ipaddress = "";
+            missingFields = "";
             // Fewer than 4 characters is treated as missing. No other format check is done on the
             // address.
             if (IPAddress_textBox.Text.Length < 4)
-                ipaddress += "IP Address, ";
+                missingFields += "IP Address, ";
             // The port must be digits only, from 0 to 65535
             if (!ushort.TryParse(Port_textBox.Text, System.Globalization.NumberStyles.None, null, out _))
-                ipaddress += "Port number, ";
+                missingFields += "Port number, ";
             if (User_textBox.Text.Length < 1)
-                ipaddress += "Username, ";
+                missingFields += "Username, ";
             if (Passwd_textBox.Text.Length < 1)
-                ipaddress += "Password, ";
+                missingFields += "Password, ";
 
             // Any missing field appends a label ending in ", ", so a non-empty string means at
             // least one check failed. Example: with no port and no password, it reads "Please
             // enter Port number, Password, and try again."
-            if (ipaddress.Length > 1)
+            if (missingFields.Length > 1)
             {
-                ipaddress = "Please enter " + ipaddress + "and try again.";
-                MessageBox.Show(ipaddress);
+                missingFields = "Please enter " + missingFields + "and try again.";
+                MessageBox.Show(missingFields);
                 return -1;
             }
 
