@@ -178,7 +178,7 @@ namespace CS_iSMS_Receive_Multiple_API_Polling_Mode
 
             port = Port_textBox.Text;
             // The check above has let only a port of 0 to 65535 through, so this cannot throw.
-            tcpPort = Convert.ToInt32(port = Port_textBox.Text, 10);
+            tcpPort = Convert.ToInt32(port, 10);
             port = ":" + port;
             user = "user=" + User_textBox.Text;
             passwd = "&passwd=" + Passwd_textBox.Text;
