@@ -161,7 +161,7 @@ using System.Net;
 					String LineContent = Message.Substring(NextLineStart, MessageConentMarker - NextLineStart);
 					return LineContent;
 				}
-				catch (Exception ex)
+				catch (Exception)
 				{
 					// Callers get "" rather than an exception, so a cut-off response leaves the
 					// remaining fields empty.
@@ -197,7 +197,7 @@ using System.Net;
 					{
 						return Convert.ToInt32(StringCount, 10);//Convert the iSMS Response to an int
 					}
-					catch (Exception ex)
+					catch (Exception)
 					{
 						return 0;
 					}
@@ -237,7 +237,7 @@ using System.Net;
 						// apart from an empty inbox.
 						return Convert.ToInt32(LineContent, 10);
 					}
-					catch (Exception ex)
+					catch (Exception)
 					{
 						return 0;
 					}
