@@ -157,8 +157,8 @@ using System.Net;
 				{
 					// A line ends at the next '\r'. With no '\r' left, IndexOfAny gives -1,
 					// Substring throws, and the catch turns that into an empty string.
-					int MessageConentMarker = Message.IndexOfAny("\r".ToCharArray(), NextLineStart);
-					String LineContent = Message.Substring(NextLineStart, MessageConentMarker - NextLineStart);
+					int LineEnd = Message.IndexOfAny("\r".ToCharArray(), NextLineStart);
+					String LineContent = Message.Substring(NextLineStart, LineEnd - NextLineStart);
 					return LineContent;
 				}
 				catch (Exception)
