@@ -269,11 +269,11 @@ using System.Net;
 				try
 				{
 					//Create a WebRequest or SMS Message 
-					HttpWebRequest wWebHandle;
-					HttpWebResponse hWebHandle;
-					wWebHandle = (HttpWebRequest)System.Net.WebRequest.Create(smsMsg);
-					hWebHandle = (HttpWebResponse)wWebHandle.GetResponse(); 
-					System.IO.Stream webStream = hWebHandle.GetResponseStream();
+					HttpWebRequest webRequest;
+					HttpWebResponse webResponse;
+					webRequest = (HttpWebRequest)System.Net.WebRequest.Create(smsMsg);
+					webResponse = (HttpWebResponse)webRequest.GetResponse(); 
+					System.IO.Stream webStream = webResponse.GetResponseStream();
 				
 					//Return the Response from the SMS Request into a string buffer
 					System.String pszMsg = null;
@@ -292,7 +292,7 @@ using System.Net;
 					} while (nDataReturned > 0);
 					
 					//Close the Response, so that its connection is free for the next SMS Request
-					hWebHandle.Close();
+					webResponse.Close();
 					return sMessage.ToString();
 				}
 				catch (System.Exception ex)
