@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Each job of the window, its fields set and its buttons clicked, against the iSMS stand-in.
+    // Each task of the window, its fields set and its buttons clicked, against the iSMS stand-in.
     // One class, so that the forms don't run in parallel.
     public class FormTests
     {

@@ -1,4 +1,4 @@
-// A stand-in for the iSMS device's receive API in polling mode, so that the program's jobs run
+// A stand-in for the iSMS device's receive API in polling mode, so that the program's requests run
 // on this machine. It serves /querycount and /recvmsg from an inbox file, one message a line:
 // sender, date (yy/mm/dd), time (hh:mm:ss), encoding and text, split by tabs.
 // Start: mono iSMS.exe [inbox file] [HTTP port] [TCP port], by default inbox.txt, 8081 and 2040.
